@@ -20,4 +20,9 @@ public class TweenAway : MonoBehaviour {
 		// Calls DisableRestartScreen by name on this object after half a second.
 		Invoke ("DisableRestartScreen", 0.5f);
 	}
+
+	void DisableRestartScreen()
+	{
+		gameObject.SetActive (false);
+	}
 }
