@@ -15,6 +15,7 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
+        // Immutable, so a copy that Instantiate makes field by field keeps triggers of its own.
         ImmutableHashSet<string> triggers = ImmutableHashSet<string>.Empty;
 
         /// <summary>The current state; the host sets it, as there is no state machine.</summary>
