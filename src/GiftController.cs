@@ -150,7 +150,7 @@ public class GiftController : MonoBehaviour {
 
 	void RandomizeGiftColor(){
 
-		int randomColor = UnityEngine.Random.Range (0, 1);
+		int randomColor = UnityEngine.Random.Range (0, giftBoxColors.Length);
 
 		giftBox.color = giftBoxColors [randomColor];
 		giftBand.color = giftBandColors [randomColor];

@@ -94,7 +94,7 @@ public class PauseCounterAnimationScript : MonoBehaviour {
 
     public void AnimatePauseBackward() {
         animateBackward = true;
-        StartCoroutine(AnimateBackward());
+        StartCoroutine("AnimateBackward");
     }
 
     public void StopAnimating() {

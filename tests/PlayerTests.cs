@@ -179,6 +179,12 @@ public class PlayerTests : SceneTest
         Host.Run(5f);
         Assert.Equal(1f, fill.fillAmount);
         Assert.Equal(1f, holder.transform.localScale.x);
+
+        counter.AnimatePauseBackward();
+        counter.StopAnimating();
+        counter.AnimatePauseBackward();
+        Host.Run(0.5f);
+        Assert.Equal(0.52f, fill.fillAmount, 2);
     }
 
     [Fact]

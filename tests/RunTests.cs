@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
@@ -281,7 +282,7 @@ public class RunTests : SceneTest
         gift.OpenUI = Child("Open", go);
         gift.gift = Child("Box", go);
         gift.giftBox = gift.giftBand = gift.giftTop = gift.gift.AddComponent<Image>();
-        gift.giftBoxColors = gift.giftBandColors = gift.giftTopColors = new Color[1];
+        gift.giftBoxColors = gift.giftBandColors = gift.giftTopColors = new[] { new Color { r = 1 }, new Color { g = 1 }, new Color { b = 1 } };
         gift.characterReward = Enumerable.Range(0, 19).Select(i => new Sprite { name = "Sprite" + i }).ToArray();
         return go;
     }
@@ -324,12 +325,15 @@ public class RunTests : SceneTest
         gift.OpenGift();
         Assert.Equal(7, Reward);
 
+        var colors = new HashSet<Color>();
         for (int n = 0; n < 50; n++)
         {
             go.SetActive(false);
             go.SetActive(true);
+            colors.Add(gift.giftBox.color);
             gift.OpenGift();
             Assert.InRange(Reward, 1, 18);
         }
+        Assert.Equal(3, colors.Count);
     }
 }
