@@ -26,7 +26,7 @@ public class RepeatSpriteBoundary : MonoBehaviour
         // one boxSize.y lower.
         for (var i = 1; i < Mathf.Round(sprite.bounds.size.y); ++i)
         {
-            child = Instantiate(maskClone) as GameObject;
+            child = Instantiate(maskClone);
             // The step uses the unscaled height, so tiles overlap or gap if the scale is not 1.
             child.transform.position = transform.position - (new Vector3(0, boxSize.y, 0) * i);
             child.transform.parent = transform;

@@ -41,8 +41,7 @@ public class StartGameScript : MonoBehaviour, IEventSystemHandler
 
         // Both counters read and write through ObscuredPrefs; a key never set reads as 0, so the
         // first game stores 1.
-        var temp = CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("gamesplayed");
-        CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("gamesplayed", temp + 1);
+        CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("gamesplayed", CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("gamesplayed") + 1);
         CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("games_this_session", CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("games_this_session") + 1);
 
         if (playButton)

@@ -72,12 +72,12 @@ public class TopUIController : MonoBehaviour {
             specialFill.enabled = true;
 
             // Score text updates 1.2 seconds after a change, one Invoke per change.
-            if (lastScore != (int)GameStats.CurrentScore)
+            if (lastScore != GameStats.CurrentScore)
             {
                 Invoke("SetScore", 1.2f);
             }
 
-            lastScore = (int)GameStats.CurrentScore;
+            lastScore = GameStats.CurrentScore;
         }
         else
         {

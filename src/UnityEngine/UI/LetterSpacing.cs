@@ -45,7 +45,7 @@ namespace UnityEngine.UI
             Vector3 pos;
             // Spacing is a percentage of font size: spacing 10 at font size 20 moves each letter 2
             // units further than the one before.
-            float letterOffset = (spacing * (float)t.fontSize) / 100f;
+            float letterOffset = (spacing * t.fontSize) / 100f;
 
             float alignmentFactor;
             switch (t.alignment)
@@ -79,7 +79,7 @@ namespace UnityEngine.UI
                 string line = lines[lineIdx];
                 // Shifts the line back by its share of the added width: 5 letters, offset 2,
                 // centered gives (5-1)*2*0.5 = 4, so letters land from -4 to +4.
-                float totalLetterOffset = (float)(line.Length - 1) * letterOffset * alignmentFactor;
+                float totalLetterOffset = (line.Length - 1) * letterOffset * alignmentFactor;
 
                 for (int charIdx = 0; charIdx < line.Length; charIdx++)
                 {
