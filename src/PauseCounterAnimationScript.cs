@@ -54,7 +54,7 @@ public class PauseCounterAnimationScript : MonoBehaviour {
             // Clamps so the bar and scale land exactly on their end values despite float drift.
             if(currentBarPosition >= 1f) {
                 currentBarPosition = 1f;
-                counterTransform.localScale = new Vector3(1f, 1f, 1f);
+                counterTransform.localScale = Vector3.one;
                 break;
             }
             
